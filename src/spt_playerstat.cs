@@ -85,8 +85,8 @@ public class spt_playerstat : MonoBehaviour
 		if (totalkill != 0)
 		{
 			// Integer maths keeps two decimals: 37 headshots of 120 kills gives 3083, then /100
-			// gives 30.83 percent. Overflows int once totalheadshot exceeds about 214748.
-			headshotrate = 10000 * PlayerPrefs.GetInt("totalheadshot") / PlayerPrefs.GetInt("totalkill");
+			// gives 30.83 percent. The product is a long, so it cannot overflow.
+			headshotrate = 10000L * PlayerPrefs.GetInt("totalheadshot") / PlayerPrefs.GetInt("totalkill");
 		}
 		else
 		{
