@@ -13,19 +13,19 @@ public class spt_perkicon : MonoBehaviour
 
 	public virtual void Update()
 	{
-		if (!(((Component)this).guiTexture.color.a >= 0.5f))
+		if (!(guiTexture.color.a >= 0.5f))
 		{
-			float num = ((Component)this).guiTexture.color.a + Time.deltaTime / 2f;
-			Color color = ((Component)this).guiTexture.color;
+			float num = guiTexture.color.a + Time.deltaTime / 2f;
+			Color color = guiTexture.color;
 			float num2 = color.a = num;
-			Color color3 = ((Component)this).guiTexture.color = color;
+			Color color3 = guiTexture.color = color;
 			// Clamps an overshoot, e.g. alpha 0.49 plus a 0.02 step gives 0.51, set back to 0.5.
-			if (!(((Component)this).guiTexture.color.a <= 0.5f))
+			if (!(guiTexture.color.a <= 0.5f))
 			{
 				float num3 = 0.5f;
-				Color c = ((Component)this).guiTexture.color;
+				Color c = guiTexture.color;
 				float num4 = c.a = num3;
-				Color color5 = ((Component)this).guiTexture.color = c;
+				Color color5 = guiTexture.color = c;
 			}
 		}
 	}

@@ -78,7 +78,7 @@ public class spt_playerstat : MonoBehaviour
 	{
 		for (int i = 1; i <= 7; i++)
 		{
-			gunexp[i] = (int)PlayerPrefs.GetInt(RuntimeServices.op_Addition("gunexp", i));
+			gunexp[i] = PlayerPrefs.GetInt(RuntimeServices.op_Addition("gunexp", i));
 		}
 		totalkill = PlayerPrefs.GetInt("totalkill");
 		// Guards against dividing by zero when no kills are saved.

@@ -54,11 +54,11 @@ public class spt_swap : MonoBehaviour
 		}
 		if (num == 1)
 		{
-			((Component)this).guiTexture.texture = onpic;
+			guiTexture.texture = onpic;
 		}
 		else
 		{
-			((Component)this).guiTexture.texture = offpic;
+			guiTexture.texture = offpic;
 		}
 	}
 

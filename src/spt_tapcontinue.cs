@@ -19,7 +19,7 @@ public class spt_tapcontinue : MonoBehaviour
 	{
 		alphaadd = 1f;
 		// If the start alpha is above 0.5, the first Update clamps it to 0.5.
-		curalpha = ((Component)this).guiTexture.color.a;
+		curalpha = guiTexture.color.a;
 	}
 
 	public virtual void Update()
@@ -36,14 +36,14 @@ public class spt_tapcontinue : MonoBehaviour
 			alphaadd = 1f;
 		}
 		float num = curalpha;
-		Color color = ((Component)this).guiTexture.color;
+		Color color = guiTexture.color;
 		float num2 = color.a = num;
-		Color color3 = ((Component)this).guiTexture.color = color;
+		Color color3 = guiTexture.color = color;
 	}
 
 	public virtual void gunnima()
 	{
-		((Component)this).gameObject.active = false;
+		gameObject.active = false;
 	}
 
 	public virtual void Main()
