@@ -35,10 +35,9 @@ public class spt_tapcontinue : MonoBehaviour
 			curalpha = 0f;
 			alphaadd = 1f;
 		}
-		float num = curalpha;
 		Color color = guiTexture.color;
-		float num2 = color.a = num;
-		Color color3 = guiTexture.color = color;
+		color.a = curalpha;
+		guiTexture.color = color;
 	}
 
 	public virtual void gunnima()

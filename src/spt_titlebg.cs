@@ -29,18 +29,16 @@ public class spt_titlebg : MonoBehaviour
 		{
 			// Flips sign each frame so the offset alternates, e.g. 2, -2 scaled by 10.
 			shakedir *= -1;
-			float num = screenshake * shakedir;
 			Rect pixelInset = guiTexture.pixelInset;
-			float num2 = pixelInset.y = num;
-			Rect rect = guiTexture.pixelInset = pixelInset;
+			pixelInset.y = screenshake * shakedir;
+			guiTexture.pixelInset = pixelInset;
 			// Decays 5 per second, so a shake of 1 lasts about 0.2 seconds.
 			screenshake -= Time.deltaTime * 5f;
 			return;
 		}
-		int num3 = 0;
 		Rect pixelInset2 = guiTexture.pixelInset;
-		float num4 = pixelInset2.y = num3;
-		Rect rect3 = guiTexture.pixelInset = pixelInset2;
+		pixelInset2.y = 0f;
+		guiTexture.pixelInset = pixelInset2;
 	}
 
 	public virtual void Main()
