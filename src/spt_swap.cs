@@ -25,34 +25,34 @@ public class spt_swap : MonoBehaviour
 
 	public virtual void knowmyzhuangtai()
 	{
-		// Any other swaptype leaves num 0 and so shows offpic.
-		int num = default(int);
+		// Any other swaptype leaves setting 0 and so shows offpic.
+		int setting = 0;
 		if (swaptype == 1)
 		{
-			num = PlayerPrefs.GetInt("enablesound");
+			setting = PlayerPrefs.GetInt("enablesound");
 		}
 		else
 		{
 			if (swaptype == 2)
 			{
-				num = PlayerPrefs.GetInt("enablemusic");
+				setting = PlayerPrefs.GetInt("enablemusic");
 			}
 			else
 			{
 				if (swaptype == 3)
 				{
-					num = PlayerPrefs.GetInt("enableintro");
+					setting = PlayerPrefs.GetInt("enableintro");
 				}
 				else
 				{
 					if (swaptype == 4)
 					{
-						num = PlayerPrefs.GetInt("swapcontrol");
+						setting = PlayerPrefs.GetInt("swapcontrol");
 					}
 				}
 			}
 		}
-		if (num == 1)
+		if (setting == 1)
 		{
 			guiTexture.texture = onpic;
 		}
